@@ -203,6 +203,7 @@ public class EnemyIA : MonoBehaviour
     void OnMouseOver()
     {
         Globals.Pointer = 5;
+        ShowStats = true;
     }
     void OnMouseExit()
     {

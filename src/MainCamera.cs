@@ -79,8 +79,8 @@ public class MainCamera : MonoBehaviour {
 		//Buy Menu
 		if (Globals.Buy == true)
 		{
-			// Once Globals.Buy is set the menu stays open: nothing shown here clears Stats or Buy
-			// or restores Time.timeScale.
+			// Once Globals.Buy is set the menu stays open until its Return button clears Stats and
+			// Buy and restores Time.timeScale.
 			Stats = true;
 			// A time scale of 0 freezes physics and Time.time, but OnGUI keeps running, so the
 			// shop buttons still respond.
@@ -121,6 +121,21 @@ public class MainCamera : MonoBehaviour {
 			}
 		}
 		
+		
+		//Open or close the upgrade menu
+		if(GUI.Button (new Rect(0f, 410f, 100f, 40f), StatsButton)){
+			if(Stats == false){
+				Stats = true;
+				Time.timeScale = 0;
+				StatsButton = "Return";
+			}
+			else{
+				Stats = false;
+				Globals.Buy = false;
+				Time.timeScale = 1;
+				StatsButton = "Your Boat";
+			}
+		}
 		
 		//Menu de Upgarde
 		if(Stats == true){

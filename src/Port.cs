@@ -32,8 +32,8 @@ public class Port : MonoBehaviour {
 				if (Player.transform.position.z <= this.transform.position.z + 10) {
 					if (Player.transform.position.z >= this.transform.position.z - 10) {
 						if (Pick == true){
-						// Buy is only set here, never cleared, so it stays true after the click
-						// ends.
+						// Buy stays true after the click ends, until the shop's Return button
+						// clears it.
 						Globals.Buy = true;
 						}
 					}
