@@ -165,6 +165,9 @@ public class SeaTests
         Steps.Do("click", "click");
         Assert.Equal(3, Globals.AtkPow);
         Assert.Equal(200, Globals.Gold);
+        Globals.Spd = 20;
+        Steps.Do("wait 0.04");
+        Assert.True(Steps.Drew("label \"Maximum Value!\" 310,378"));
 
         Steps.Do("mouse 50 20", "click");
         Assert.False(Globals.Buy);
