@@ -150,8 +150,8 @@ public class EnemyIA : MonoBehaviour
                 transform.Rotate(-1f, 0f, 0f, Space.Self);
                 RotationGameOver--;
             }
-            // GoldValue is zeroed after payout, so the reward and kill count apply once even
-            // though this block runs every frame while sinking.
+            // GoldValue is zeroed after payout, so the reward, kill count and end of the attack
+            // apply once even though this block runs every frame while sinking.
             if (GoldValue != 0)
             {
                 Globals.EnemiesDestroyed++;
@@ -160,8 +160,8 @@ public class EnemyIA : MonoBehaviour
                 Globals.PickedObject = true;
                 GoldValue = 0;
                 sound.Play();
+                Globals.AtackOn = false;
             }
-            Globals.AtackOn = false;
             smoke.particleEmitter.emit = false;
             ShootParticle.particleEmitter.emit = false;
         }

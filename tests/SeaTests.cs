@@ -57,6 +57,9 @@ public class SeaTests
         Assert.True(Steps.Drew("label \"You Win!\""));
         Assert.True(Steps.Drew("button \"Play Again!\""));
 
+        // A new target taken while the first still sinks stays taken.
+        Steps.Do("over Enemy2", "click", "wait 0.1");
+        Assert.True(Globals.AtackOn);
         Steps.Do("wait 5");
         Assert.Null(Engine.Find("Enemy1"));
         Assert.Equal(200, Globals.Gold);
@@ -199,6 +202,8 @@ public class SeaTests
         Globals.HPTotal = 70;
         Globals.CurrHP = 0;
         Globals.gameOver = true;
+        Globals.enemyName = "Enemy1";
+        Globals.EnemyHP = 0;
         Steps.Do("mouse 260 190");
         Assert.True(Steps.Drew("button \"Retry\""));
         Steps.Do("click");
@@ -208,7 +213,9 @@ public class SeaTests
         Assert.Equal(30, Globals.CurrHP);
         Assert.False(Globals.gameOver);
 
-        Steps.Do("click", "mouse 300 290", "click");
+        // Enemy1, sunk in the lost game, comes back whole in the new one.
+        Steps.Do("click", "mouse 300 290", "click", "over Enemy1");
+        Assert.True(Steps.Drew("label \"2/2\""));
         Globals.Finish = true;
         Steps.Do("mouse 260 190");
         Assert.True(Steps.Drew("button \"Play Again!\""));

@@ -14,7 +14,6 @@ static class Steps
     {
         Globals.Restart();
         Globals.pick = Globals.port = false;
-        Globals.enemyName = null;
         Time.timeScale = 1;
         Engine.under = null;
         Engine.quit = false;

@@ -35,8 +35,8 @@ namespace GlobalsU
         {
         }
         /// <summary>
-        /// Resets upgrades, gold and flags to their starting values; CurrHP is set after HPTotal so
-        /// it picks up the reset total.
+        /// Resets upgrades, gold, flags and the selected enemy to their starting values; CurrHP is
+        /// set after HPTotal so it picks up the reset total.
         /// </summary>
         public static void Restart()
         {
@@ -54,6 +54,8 @@ namespace GlobalsU
             Globals.Finish = false;
             Globals.CurrHP = Globals.HPTotal;
             Globals.EnemiesDestroyed = 0;
+            Globals.EnemyHP = 0;
+            Globals.enemyName = null;
             // Reloads scene 0, which has to be done after the reset so the new scene sees fresh
             // values.
             Application.LoadLevel(0);
