@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using GlobalsU;
 
@@ -54,10 +53,6 @@ public class MainCamera : MonoBehaviour {
 	private string StatsButton = "Your Boat";
 	
 
-	public MainCamera()
-	{
-	}
-	
 	// Use this for initialization
 	void Start () {
 		// Set half a second ahead of start; neither heart timer is read in the shown code.
