@@ -431,30 +431,25 @@ public class MainCamera : MonoBehaviour {
 		if (Globals.Pointer == 1) {
 			// Mouse y counts up from the bottom of the screen while GUI y counts down, hence the
 			// Screen.height subtraction.
-			Vector3 guiPosition = Input.mousePosition;
-			GUI.DrawTexture(new Rect(guiPosition.x, Screen.height - Input.mousePosition.y, 32, 32), pointerNormal);
+			GUI.DrawTexture(new Rect(Input.mousePosition.x, Screen.height - Input.mousePosition.y, 32, 32), pointerNormal);
 		}
 		
 		// Pointers 2 to 5 are hidden while the shop is open so they never draw over the forced
 		// plain pointer.
 		if (Globals.Pointer == 2 && !Stats) {
-			Vector3 guiPosition = Input.mousePosition;
-			GUI.DrawTexture(new Rect(guiPosition.x, Screen.height - Input.mousePosition.y, 32, 32), pointerDntNormal);
+			GUI.DrawTexture(new Rect(Input.mousePosition.x, Screen.height - Input.mousePosition.y, 32, 32), pointerDntNormal);
 		}
 
 		if (Globals.Pointer == 3 && !Stats) {
-			Vector3 guiPosition = Input.mousePosition;
-			GUI.DrawTexture(new Rect(guiPosition.x, Screen.height - Input.mousePosition.y, 32, 32), pointerGrab);
+			GUI.DrawTexture(new Rect(Input.mousePosition.x, Screen.height - Input.mousePosition.y, 32, 32), pointerGrab);
 		}
 		
 		if (Globals.Pointer == 4 && !Stats) {
-			Vector3 guiPosition = Input.mousePosition;
-			GUI.DrawTexture(new Rect(guiPosition.x, Screen.height - Input.mousePosition.y, 32, 32), pointerBuy);
+			GUI.DrawTexture(new Rect(Input.mousePosition.x, Screen.height - Input.mousePosition.y, 32, 32), pointerBuy);
 		}
 		
 		if (Globals.Pointer == 5 && !Stats) {
-			Vector3 guiPosition = Input.mousePosition;
-			GUI.DrawTexture(new Rect(guiPosition.x, Screen.height - Input.mousePosition.y, 32, 32), pointerAtack);
+			GUI.DrawTexture(new Rect(Input.mousePosition.x, Screen.height - Input.mousePosition.y, 32, 32), pointerAtack);
 		}
 		
 		//POINTER
