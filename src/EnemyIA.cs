@@ -25,7 +25,7 @@ public class EnemyIA : MonoBehaviour
     private bool ShowStats;
     public Texture2D backEnemy;
 
-    private GameObject Cubo;
+    private GameObject Marker;
 
     void Start()
     {
@@ -34,16 +34,16 @@ public class EnemyIA : MonoBehaviour
         currentHP = HP;
         OriginalPos = transform.position;
 
-        Cubo = GameObject.CreatePrimitive(PrimitiveType.Sphere);
-        Cubo.layer = 8;
-        Cubo.transform.localScale = new Vector3(15f, 15f, 15f);
-        Cubo.renderer.material.color = Color.red;
+        Marker = GameObject.CreatePrimitive(PrimitiveType.Sphere);
+        Marker.layer = 8;
+        Marker.transform.localScale = new Vector3(15f, 15f, 15f);
+        Marker.renderer.material.color = Color.red;
     }
 
     void Update()
     {
 
-        Cubo.transform.position = new Vector3(transform.position.x, 150f, transform.position.z);
+        Marker.transform.position = new Vector3(transform.position.x, 150f, transform.position.z);
 
         if(!Globals.gameOver && currentHP>0){
 
@@ -142,7 +142,7 @@ public class EnemyIA : MonoBehaviour
             }
             else
             {
-                Destroy(Cubo);
+                Destroy(Marker);
                 Destroy(gameObject);
             }
             if (RotationGameOver >= -70)

@@ -17,7 +17,7 @@ public class MainBoat : MonoBehaviour
         AtkSpeedTime;
     private Quaternion BoatRotation;
 
-    private GameObject Cubo;
+    private GameObject Marker;
     void Start()
     {
         animation["Stand"].speed = 0.2f;
@@ -25,15 +25,15 @@ public class MainBoat : MonoBehaviour
         MouseClick.animation["MainAnimation"].speed = 1.5f;
         mousePos = transform.position;
 
-        Cubo = GameObject.CreatePrimitive(PrimitiveType.Sphere);
-        Cubo.layer = 8;
-        Cubo.transform.localScale = new Vector3(15f, 15f,15f);
-        Cubo.renderer.material.color = Color.yellow;
+        Marker = GameObject.CreatePrimitive(PrimitiveType.Sphere);
+        Marker.layer = 8;
+        Marker.transform.localScale = new Vector3(15f, 15f,15f);
+        Marker.renderer.material.color = Color.yellow;
     }
 
     void Update()
     {
-        Cubo.transform.position = new Vector3(transform.position.x, 150f, transform.position.z);
+        Marker.transform.position = new Vector3(transform.position.x, 150f, transform.position.z);
 
         // Controls are skipped while the game is paused through timeScale or after game over.
         if (Time.timeScale == 1 && !Globals.gameOver)

@@ -13,16 +13,16 @@ public class Port : MonoBehaviour {
 	private bool Pick;
 	
 	private float RegenTime = 0;
-	private GameObject Cubo;
+	private GameObject Marker;
 
 	// Use this for initialization
 	void Start () {
 		// Black 15 unit cube on layer 8, placed 150 units up over the harbour.
-		Cubo = GameObject.CreatePrimitive(PrimitiveType.Cube);
-		Cubo.layer = 8;
-		Cubo.transform.localScale = new Vector3(15,15,15);
-		Cubo.renderer.material.color = Color.black;
-		Cubo.transform.position = new Vector3(transform.position.x,150,transform.position.z);
+		Marker = GameObject.CreatePrimitive(PrimitiveType.Cube);
+		Marker.layer = 8;
+		Marker.transform.localScale = new Vector3(15,15,15);
+		Marker.renderer.material.color = Color.black;
+		Marker.transform.position = new Vector3(transform.position.x,150,transform.position.z);
 	}
 	
 	// Update is called once per frame
