@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 4: the title, the menu, the way into a game and the way out.
+// The title, the menu, the way into a game and the way out.
 public class FrontTests
 {
     [Fact]

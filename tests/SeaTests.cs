@@ -3,7 +3,7 @@ using GlobalsU;
 using UnityEngine;
 using Xunit;
 
-// Jobs 5 to 13, in the game scene.
+// The game scene: sailing, fights, items, the port and the shop.
 public class SeaTests
 {
     [Fact]
